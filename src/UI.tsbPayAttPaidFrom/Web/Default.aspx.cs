@@ -24,7 +24,7 @@ namespace UI.tsbPayAttPaidFrom.Web
         {
             get
             {                
-                return ViewState["Mod"] != null ? ViewState["Mod"] as string : null;                    
+                return ViewState["Mod"] as string;
             }
             set { ViewState["Mod"] = value; }
         }
@@ -34,7 +34,7 @@ namespace UI.tsbPayAttPaidFrom.Web
         {
             get 
             {
-                return ViewState["Key"] != null ? ViewState["Key"] as string : null;    
+                return ViewState["Key"] as string;
             }
             set 
             { 
