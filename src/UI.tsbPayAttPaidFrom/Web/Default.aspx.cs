@@ -107,7 +107,7 @@ namespace UI.tsbPayAttPaidFrom.Web
                     .Replace("{@acmNo1}", acmNo1.ToString())
                     .Replace("{@acpPayYear}", acpPayYear.ToString())
                     .Replace("{@acpPayNo}", acpPayNo.ToString())
-                    .Replace("{@acmwordnum}", acmwordnum.ToString());
+                    .Replace("{@acmwordnum}", acmwordnum);
 
                 Keys = keystr;
                 txtKeys.Text = keystr;
@@ -145,7 +145,7 @@ namespace UI.tsbPayAttPaidFrom.Web
                 try
                 {                    
                     tsbPayAttPaidFromFun.DeletePayAttPaidFrom(Keys, 1);
-                    tsbPayAttPaidFromFun.InsertPayAttPaidFrom(Keys, 1, "備註", sqlDict["Contents1"].ToString());
+                    tsbPayAttPaidFromFun.InsertPayAttPaidFrom(Keys, 1, "備註", sqlDict["Contents1"]);
 
                     transactionScope.Complete();
                     string Script = "";
