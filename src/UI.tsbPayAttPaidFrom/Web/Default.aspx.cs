@@ -148,9 +148,7 @@ namespace UI.tsbPayAttPaidFrom.Web
                     tsbPayAttPaidFromFun.InsertPayAttPaidFrom(Keys, 1, "備註", sqlDict["Contents1"]);
 
                     transactionScope.Complete();
-                    string Script = "";
-
-                    Script = @"
+                    string Script = @"
 setTimeout(function(){
    alert('資料更新成功！');
 }, 50);
